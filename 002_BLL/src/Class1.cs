@@ -1,0 +1,6 @@
+namespace BLL
+{
+    public class Class1
+    {
+    }
+}

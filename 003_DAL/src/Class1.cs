@@ -1,0 +1,6 @@
+namespace DAL
+{
+    public class Class1
+    {
+    }
+}

@@ -330,6 +330,10 @@ namespace WinSocketOcxLib {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(12)]
         public virtual extern short S_MapView([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string m_Msg);
+        
+        public virtual extern event _DWinSocketOcxEvents_FireReceivedSocketMsgEventHandler FireReceivedSocketMsg;
+        
+        public virtual extern event _DWinSocketOcxEvents_FireServerReceivedSocketMsgEventHandler FireServerReceivedSocketMsg;
     }
     
     /// <summary>

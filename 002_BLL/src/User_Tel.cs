@@ -13,12 +13,12 @@ namespace BLL
 		
 		public int Add(MODEL.User_Tel model, string CW_Type, string CW_XFType, string CW_XFObj, string CW_XFTable, string CW_Admin, decimal CW_XFTC, decimal Addmoney)
 		{
-            return dal.Add(model, CW_Type, CW_XFTable, CW_XFObj, CW_XFTable, CW_Admin, CW_XFTC, Addmoney);
+            return dal.Add(model, CW_Type, CW_XFType, CW_XFObj, CW_XFTable, CW_Admin, CW_XFTC, Addmoney);
 		}
 
 		public int Add_ShortNote(MODEL.User_Tel model, string CW_Type, string CW_XFType, string CW_XFObj, string CW_XFTable, string CW_Admin, decimal CW_XFTC, decimal Addmoney)
 		{
-			return dal.Add_ShortNote(model, CW_Type, CW_XFTable,CW_XFObj, CW_XFTable, CW_Admin, CW_XFTC, Addmoney);
+			return dal.Add_ShortNote(model, CW_Type, CW_XFType,CW_XFObj, CW_XFTable, CW_Admin, CW_XFTC, Addmoney);
 		}
 
 		public void Up_ShortNote_KF(string AdminID, string MemberID, string ShorNote)

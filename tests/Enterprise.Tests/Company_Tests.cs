@@ -58,5 +58,93 @@ namespace Enterprise.Tests
         {
             Assert.Throws<SqlException>(() => bll.GetList("Pname = = 'x'"));
         }
+            [Fact]
+        public void Change_a_company()
+        {
+            int id = Register("change-user", "CH001");
+            bll.Update(new MODEL.CompanyName { ID = id, Name = "新名称", Address = "北京路1号", Tel = "0755-1234", CompanyPopulation = 30 });
+            bll.Update(new MODEL.CompanyName1 { ID = id, Authentication = 2 });
+            bll.Update_Other3(id, "vip");
+            bll.UpdateOther1("paid", id, "CH002");
+            MODEL.CompanyName1 model = bll.GetModel(id);
+            Assert.Equal("新名称", model.Name);
+            Assert.Equal("北京路1号", model.Address);
+            Assert.Equal(30, model.CompanyPopulation);
+            Assert.Equal(2, model.Authentication);
+            Assert.Equal("vip", bll.GetOth(id));
+            Assert.Equal("CH002", model.Oname);
+            Assert.Equal("paid", model.Other1);
+            Assert.InRange(model.DeteleTime.Value, DateTime.Now.AddYears(1).AddMinutes(-1), DateTime.Now.AddYears(1));
+            bll.UpdateOther1("renewed", id);
+            Assert.Equal("renewed", bll.GetModel(id).Other1);
+
+            DAL.CompanyName dal = new DAL.CompanyName();
+            dal.Update("newpass", id);
+            Assert.NotNull(dal.User_Login("change-user", "newpass"));
+            Assert.Null(dal.User_Login("change-user", "secret"));
+
+            bll.Delete(id);
+            Assert.Null(bll.GetModel(id));
+        }
+
+        [Fact]
+        public void Money_of_200_gives_seven_days_and_other_money_a_year()
+        {
+            int id = Register("expiry-user", "EX001");
+            bll.UpdateOther1("trial", id, "EX001", 200m);
+            Assert.InRange(bll.GetModel(id).DeteleTime.Value, DateTime.Now.AddDays(7).AddMinutes(-1), DateTime.Now.AddDays(7));
+            bll.UpdateOther1("full", id, "EX001", 1000m);
+            Assert.InRange(bll.GetModel(id).DeteleTime.Value, DateTime.Now.AddYears(1).AddMinutes(-1), DateTime.Now.AddYears(1));
+        }
+
+        [Fact]
+        public void AddOther4_adds_where_UpdateOther4_sets()
+        {
+            int id = Register("balance-user", "BL001");
+            bll.UpdateOther4(100m, id);
+            bll.AddOther4(50.5m, id);
+            Assert.Equal(150.5m, bll.GetModel(id).Other4);
+            bll.UpdateOther4(20m, id);
+            Assert.Equal(20m, bll.GetModel(id).Other4);
+        }
+
+        [Fact]
+        public void Staff_accounts()
+        {
+            DAL.CompanyName dal = new DAL.CompanyName();
+            int id = dal.Add_Staff(new MODEL.CompanyName { Name = "张三", Pwd = "pw", Pname = "zhang", SNumber = "S100", QY = "1", CreateTime = DateTime.Now });
+            int other = dal.Add_Staff_JL(new MODEL.CompanyName { Name = "李四", Pwd = "pw2", SNumber = "S100" });
+            Assert.NotEqual(id, other);
+            MODEL.CompanyName login = dal.User_Login_Staff("张三", "pw", "S100");
+            Assert.Equal(id, login.ID);
+            Assert.Null(dal.User_Login_Staff("张三", "pw", "S999"));
+
+            dal.Update_User(new MODEL.CompanyName { ID = id, Pwd = "pw-new" });
+            MODEL.CompanyName1 user = bll.GetModel_User(id);
+            Assert.Equal("pw-new", user.Pwd);
+            Assert.Equal("张三", user.Name);
+
+            BLL.CompanyName_Staff staff = new BLL.CompanyName_Staff();
+            MODEL.CompanyName member = staff.GetModel(id);
+            Assert.Equal("zhang", member.Pname);
+            member.Oname = "O-7";
+            staff.Update(member);
+            Assert.Equal("O-7", staff.GetModel(id).Oname);
+            staff.UpdateShor("500", id.ToString());
+            Assert.Equal("500", bll.GetDQ("select ShorNote from CompanyName_Staff where ID=" + id).Tables[0].Rows[0][0]);
+
+            bll.Delete_User(id, "CompanyName_Staff");
+            Assert.Null(bll.GetModel_User(id));
+            Assert.NotNull(bll.GetModel_User(other));
+        }
+
+        [Fact]
+        public void Departments()
+        {
+            BLL.CompangyName_Department department = new BLL.CompangyName_Department();
+            department.Add(new MODEL.CompangyName_Department { Name = "销售部", UserID = "u1", CreateTime = DateTime.Now });
+            Assert.True(department.Exists("销售部", "u1"));
+            Assert.False(department.Exists("销售部", "u2"));
+        }
     }
 }

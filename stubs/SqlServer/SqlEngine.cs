@@ -70,8 +70,6 @@ namespace SqlServerStandIn
             return p;
         }
 
-        public bool HasProcedure(string name) => procedures.ContainsKey(name);
-
         /// <summary>Runs a named procedure; the variables it ends with (output parameters among them) are returned.</summary>
         public Dictionary<string, object> ExecuteProcedure(string name, Dictionary<string, object> args, List<Result> results)
         {

@@ -113,6 +113,8 @@ namespace Maticsoft.DBUtility
 			{
 				foreach (SqlParameter parameter in cmdParms)
 				{
+					if ((parameter.Direction == ParameterDirection.Input || parameter.Direction == ParameterDirection.InputOutput) && parameter.Value == null)
+						parameter.Value = DBNull.Value;
 					cmd.Parameters.Add(parameter);
 				}
 			}
@@ -130,6 +132,8 @@ namespace Maticsoft.DBUtility
 				command.CommandType = CommandType.StoredProcedure;
 				foreach (SqlParameter parameter in parameters)
 				{
+					if ((parameter.Direction == ParameterDirection.Input || parameter.Direction == ParameterDirection.InputOutput) && parameter.Value == null)
+						parameter.Value = DBNull.Value;
 					command.Parameters.Add(parameter);
 				}
 				rowsAffected = command.ExecuteNonQuery();

@@ -24,10 +24,11 @@ namespace SqlServerStandIn
         public bool IsQuery => Names != null;
     }
 
-    /// <summary>An error the engine reports to the client as an ERROR token.</summary>
+    /// <summary>An error the engine reports to the client as an ERROR token, with SQL Server's error number.</summary>
     public sealed class EngineException : Exception
     {
-        public EngineException(string message) : base(message) { }
+        public readonly int Number;
+        public EngineException(string message, int number = 50000) : base(message) { Number = number; }
     }
 
     public sealed class SqlEngine
@@ -80,7 +81,7 @@ namespace SqlServerStandIn
             {
                 if (args.TryGetValue(pname, out object v)) vars[pname] = v;
                 else if (def != null) vars[pname] = Evaluate(def, vars);
-                else throw new EngineException("Procedure or function '" + name + "' expects parameter '" + pname + "', which was not supplied.");
+                else throw new EngineException("Procedure or function '" + name + "' expects parameter '" + pname + "', which was not supplied.", 201);
             }
             foreach (string stmt in SplitTopLevel(proc.Body, ';'))
             {

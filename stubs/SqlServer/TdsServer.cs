@@ -205,7 +205,7 @@ namespace SqlServerStandIn
             catch (EngineException ex)
             {
                 WriteResults(reply, results, 0xFD, false);
-                reply.Error(ex.Message);
+                reply.Error(ex.Message, ex.Number);
                 reply.Done(0xFD, 0x02, 0, 0);
             }
         }
@@ -214,6 +214,7 @@ namespace SqlServerStandIn
         {
             public string Name;
             public bool Output;
+            public bool NotSupplied;
             public byte Type;
             public byte[] TypeInfo;
             public object Value;
@@ -229,7 +230,9 @@ namespace SqlServerStandIn
             while (!r.End)
             {
                 RpcParameter p = new RpcParameter { Name = r.Unicode(r.Byte()) };
-                p.Output = (r.Byte() & 0x01) != 0;
+                byte status = r.Byte();
+                p.Output = (status & 0x01) != 0;
+                p.NotSupplied = (status & 0x02) != 0;
                 int typeStart = r.Position;
                 p.Type = r.Byte();
                 p.Value = r.Value(p.Type, out p.TypeInfo, typeStart);
@@ -241,12 +244,18 @@ namespace SqlServerStandIn
             {
                 if (procedure == "sp_executesql")
                 {
-                    for (int i = 2; i < parameters.Count; i++) vars[parameters[i].Name] = parameters[i].Value;
+                    for (int i = 2; i < parameters.Count; i++)
+                    {
+                        if (parameters[i].NotSupplied)
+                            throw new EngineException("The parameterized query '(" + parameters[1].Value + ")" + parameters[0].Value + "' expects the parameter '" + parameters[i].Name + "', which was not supplied.", 8178);
+                        vars[parameters[i].Name] = parameters[i].Value;
+                    }
                     engine.ExecuteBatch((string)parameters[0].Value, vars, results);
                 }
                 else
                 {
-                    foreach (RpcParameter p in parameters) vars[p.Name] = p.Value;
+                    foreach (RpcParameter p in parameters)
+                        if (!p.NotSupplied) vars[p.Name] = p.Value;
                     vars = engine.ExecuteProcedure(procedure, vars, results);
                 }
                 WriteResults(reply, results, 0xFF, false);
@@ -270,7 +279,7 @@ namespace SqlServerStandIn
             catch (EngineException ex)
             {
                 WriteResults(reply, results, 0xFF, false);
-                reply.Error(ex.Message);
+                reply.Error(ex.Message, ex.Number);
                 reply.Done(0xFE, 0x02, 0, 0);
             }
         }
@@ -445,13 +454,13 @@ namespace SqlServerStandIn
                 Long(count);
             }
 
-            public void Error(string message)
+            public void Error(string message, int number)
             {
                 byte[] text = Encoding.Unicode.GetBytes(message);
                 byte[] server = Encoding.Unicode.GetBytes("stand-in");
                 Byte(0xAA);
                 UShort(4 + 1 + 1 + 2 + text.Length + 1 + server.Length + 1 + 4);
-                Int(50000);
+                Int(number);
                 Byte(1);
                 Byte(16);
                 UShort(message.Length);

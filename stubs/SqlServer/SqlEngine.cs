@@ -2,6 +2,7 @@
 // on an in-memory SQLite database (Microsoft.Data.Sqlite). It translates only that T-SQL
 // (select top N, @@IDENTITY, getdate(), int identity(1,1) primary key, OFFSET ... FETCH NEXT ...)
 // and runs CREATE PROCEDURE bodies made of plain statements, DECLARE, SET @v = ... and EXEC(@sql).
+// An int column refuses text that is no number, as SQL Server does (error 245).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -42,10 +43,19 @@ namespace SqlServerStandIn
         public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
         private readonly SqliteConnection db = new SqliteConnection("Data Source=:memory:");
         private readonly Dictionary<string, Procedure> procedures = new Dictionary<string, Procedure>(StringComparer.OrdinalIgnoreCase);
+        private EngineException refused;
 
         public SqlEngine(string schemaPath)
         {
             db.Open();
+            // The CHECK on each int column (see Translate): text that SQLite's integer affinity left as text
+            // is no number, and SQL Server refuses it with error 245.
+            db.CreateFunction("holds_int", (object value) =>
+            {
+                if (value is string text)
+                    refused = new EngineException("Conversion failed when converting the varchar value '" + text + "' to data type int.", 245);
+                return !(value is string);
+            }, true);
             string schema = File.ReadAllText(schemaPath);
             foreach (string batch in Regex.Split(schema, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
@@ -170,7 +180,9 @@ namespace SqlServerStandIn
                 }
                 catch (SqliteException ex)
                 {
-                    throw new EngineException(ex.Message);
+                    EngineException error = refused ?? new EngineException(ex.Message);
+                    refused = null;
+                    throw error;
                 }
             }
         }
@@ -215,6 +227,7 @@ namespace SqlServerStandIn
             s = Regex.Replace(s, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bgetdate\(\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bint\s+identity\s*\(\s*1\s*,\s*1\s*\)\s+primary\s+key", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"^(\s*(\w+)\s+int)(?=\s*,?\s*$)", "$1 CHECK (holds_int($2))", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             s = Regex.Replace(s, @"\bOFFSET\s+(\S+)\s+ROWS\s+FETCH\s+NEXT\s+(\S+)\s+ROWS\s+ONLY", "LIMIT $2 OFFSET $1", RegexOptions.IgnoreCase);
             Match top = Regex.Match(s, @"^select\s+top\s+(\d+)\s", RegexOptions.IgnoreCase);
             if (top.Success)

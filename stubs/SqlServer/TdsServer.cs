@@ -85,14 +85,24 @@ namespace SqlServerStandIn
                         byte[] message = ReadMessage(stream, out type);
                         if (message == null) return;
                         TokenWriter reply = new TokenWriter();
-                        switch (type)
+                        try
                         {
-                            case 0x12: PreLogin(reply); break;
-                            case 0x10: packetSize = Login(message, reply); break;
-                            case 0x01: lock (gate) Batch(message, reply); break;
-                            case 0x03: lock (gate) Rpc(message, reply); break;
-                            case 0x06: reply.Done(0xFD, 0x20, 0, 0); break;
-                            default: return;
+                            switch (type)
+                            {
+                                case 0x12: PreLogin(reply); break;
+                                case 0x10: packetSize = Login(message, reply); break;
+                                case 0x01: lock (gate) Batch(message, reply); break;
+                                case 0x03: lock (gate) Rpc(message, reply); break;
+                                case 0x06: reply.Done(0xFD, 0x20, 0, 0); break;
+                                default: return;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            // Whatever fails in one request goes back to its caller alone; the stand-in serves on.
+                            reply = new TokenWriter();
+                            reply.Error(ex.Message, ex is EngineException e ? e.Number : 50000);
+                            reply.Done(0xFD, 0x02, 0, 0);
                         }
                         Send(stream, reply.ToArray(), packetSize);
                     }

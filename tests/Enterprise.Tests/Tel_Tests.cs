@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -36,6 +37,15 @@ namespace Enterprise.Tests
             accounts.Delete();
             Assert.Null(accounts.GetModel(named, "User_Tel"));
             Assert.NotNull(accounts.GetModel(note, "User_ShortNote"));
+        }
+
+        [Fact]
+        public void A_member_ID_that_is_no_number_is_refused_and_the_stand_in_serves_on()
+        {
+            SqlException refused = Assert.Throws<SqlException>(() => accounts.Add(new MODEL.User_Tel { MenberID = "member-a", Money = 5m }, "充值", "电话费", "member-a", "User_Tel", "admin", 0m, 5m));
+            Assert.Equal(245, refused.Number);
+            Assert.Empty(sql.GetDQ("select ID from User_CW where CW_XFObj='member-a'").Tables[0].Rows);
+            Assert.NotNull(new BLL.User_CW().GetPage(10, 1, "").Tables[0]);
         }
 
         [Fact]

@@ -28,9 +28,15 @@ namespace BLL
 			System.Data.OleDb.OleDbDataAdapter  myCommand=new   System.Data.OleDb.OleDbDataAdapter(mySelect,   myCon);  
       
 			DataTable DT=new DataTable();   
-			myCommand.Fill(DT);  
-			myCon.Close();
-			myCon.Dispose();
+			try
+			{
+				myCommand.Fill(DT);  
+			}
+			finally
+			{
+				myCon.Close();
+				myCon.Dispose();
+			}
 			return DT;
 		}
 

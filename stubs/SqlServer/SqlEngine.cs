@@ -1,4 +1,4 @@
-// SQL Server stand-in, engine half: runs the T-SQL that the DAL and 003_DAL/sql/schema.sql contain
+// SQL Server stand-in, engine half: runs the T-SQL that the DAL and DAL/sql/schema.sql contain
 // on an in-memory SQLite database (Microsoft.Data.Sqlite). It translates only that T-SQL
 // (select top N, @@IDENTITY, getdate(), int identity(1,1) primary key, OFFSET ... FETCH NEXT ...)
 // and runs CREATE PROCEDURE bodies made of plain statements, DECLARE, SET @v = ... and EXEC(@sql).

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Starts the SQL Server stand-in once, with a fresh database from 003_DAL/sql/schema.sql.</summary>
+    /// <summary>Starts the SQL Server stand-in once, with a fresh database from DAL/sql/schema.sql.</summary>
     public sealed class DatabaseFixture : IDisposable
     {
         public const int Port = 14331;

@@ -20,7 +20,7 @@ namespace DAL
 		/// </summary>
 		public int Add(MODEL.User_Tel_Record model, string Admin)
 		{
-            int ID;
+            int rowsAffected;
             SqlParameter[] parameters = {
 					new SqlParameter("@ID", SqlDbType.Int,4),
 					new SqlParameter("@Money", SqlDbType.Money,8),
@@ -53,7 +53,7 @@ namespace DAL
 		    // The operator is passed in beside the model rather than read from it, and the model's
 		    // ID is never sent.
 		    parameters[12].Value = Admin;
-			DbHelperSQL.RunProcedure("UP_User_Tel_Record_ADD", parameters, out ID);
+			DbHelperSQL.RunProcedure("UP_User_Tel_Record_ADD", parameters, out rowsAffected);
             // The new row's ID comes back through the output parameter @ID, not through the out
             // value of RunProcedure; a cast fails if the procedure leaves @ID unset, since its
             // value is then DBNull.
@@ -63,7 +63,7 @@ namespace DAL
 
         public void Update(MODEL.User_Tel_Record model, string MemberID,string AdminID)
         {
-            int num;
+            int rowsAffected;
             SqlParameter[] parameters = {
 					new SqlParameter("@Money", SqlDbType.Money,8),
 					new SqlParameter("@Ye", SqlDbType.Money,8),
@@ -90,7 +90,7 @@ namespace DAL
             parameters[8].Value = model.Tel;
             parameters[9].Value = MemberID;
             parameters[10].Value = AdminID;
-            DbHelperSQL.RunProcedure("UP_User_ShortNote_Update", parameters, out num);
+            DbHelperSQL.RunProcedure("UP_User_ShortNote_Update", parameters, out rowsAffected);
         }
 
        

@@ -786,17 +786,17 @@ namespace DAL
 		#region 
         public DataSet GetPage(int PageSize, int PageIndex, string sql, string TableName)
         {
-            Microsoft.Practices.EnterpriseLibrary.Data.Database Medo =Microsoft.Practices.EnterpriseLibrary.Data.
+            Microsoft.Practices.EnterpriseLibrary.Data.Database db =Microsoft.Practices.EnterpriseLibrary.Data.
             DatabaseFactory.CreateDatabase("HY");
-                System.Data.Common.DbCommand c = Medo.GetStoredProcCommand("proc_ShowPage");
-                Medo.AddInParameter(c, "tblName", System.Data.DbType.AnsiString,TableName);
-                Medo.AddInParameter(c, "strGetFields", System.Data.DbType.AnsiString, "*");
-                Medo.AddInParameter(c, "strOrder", System.Data.DbType.AnsiString,"ID");
-                Medo.AddInParameter(c, "PageSize", System.Data.DbType.Int32, PageSize);
-                Medo.AddInParameter(c, "PageIndex", System.Data.DbType.Int32, PageIndex);
-                Medo.AddInParameter(c, "strOrderType", System.Data.DbType.AnsiString,"desc");
-                Medo.AddInParameter(c, "strWhere", System.Data.DbType.AnsiString, sql);
-                return Medo.ExecuteDataSet(c);
+                System.Data.Common.DbCommand c = db.GetStoredProcCommand("proc_ShowPage");
+                db.AddInParameter(c, "tblName", System.Data.DbType.AnsiString,TableName);
+                db.AddInParameter(c, "strGetFields", System.Data.DbType.AnsiString, "*");
+                db.AddInParameter(c, "strOrder", System.Data.DbType.AnsiString,"ID");
+                db.AddInParameter(c, "PageSize", System.Data.DbType.Int32, PageSize);
+                db.AddInParameter(c, "PageIndex", System.Data.DbType.Int32, PageIndex);
+                db.AddInParameter(c, "strOrderType", System.Data.DbType.AnsiString,"desc");
+                db.AddInParameter(c, "strWhere", System.Data.DbType.AnsiString, sql);
+                return db.ExecuteDataSet(c);
            
         }
 	

@@ -69,8 +69,7 @@ namespace BLL
         }
         public string GetOth(int ID)
         {
-            MODEL.CompanyName1 model = new CompanyName1();
-            model = dal.GetModel(ID);
+            MODEL.CompanyName1 model = dal.GetModel(ID);
             return model.Other3;
         }
         public int Add_webservice(MODEL.CompanyName1 model)

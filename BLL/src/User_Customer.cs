@@ -120,8 +120,7 @@ namespace BLL
         }
         public string GetGJMC(int ID, string TableName)
         {
-            MODEL.User_JC_HYLX model = new MODEL.User_JC_HYLX();
-            model= dal.GetModel(ID, TableName);
+            MODEL.User_JC_HYLX model = dal.GetModel(ID, TableName);
             if(model==null)
             {
                 return "";

@@ -83,12 +83,10 @@ namespace WinSocketOcxLib {
         /// throws and the provider stays unadvised.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            // This identifier must stay byte-for-byte as it is. A different value makes
+            // The identifier of the event source interface. A different value makes
             // FindConnectionPoint fail, and no event reaches managed code.
-            System.Guid tempGuid = new System.Guid(new byte[] { 36, 88, 177, 43, 211, 97, 175, 68, 148, 235, 219, 219, 36, 9, 53, 183 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = tempConnectionPoint;
+            System.Guid tempGuid = typeof(_DWinSocketOcxEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

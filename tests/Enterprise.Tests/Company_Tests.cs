@@ -58,7 +58,8 @@ namespace Enterprise.Tests
         {
             Assert.Throws<SqlException>(() => bll.GetList("Pname = = 'x'"));
         }
-            [Fact]
+
+        [Fact]
         public void Change_a_company()
         {
             int id = Register("change-user", "CH001");

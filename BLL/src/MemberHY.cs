@@ -25,12 +25,12 @@ namespace BLL
 			myCon   =   new   System.Data.OleDb.OleDbConnection( "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="   +   filepath   +   ";Extended Properties=Excel 8.0");   
 			myCon.Open();   
 			string   mySelect   =   "select * from [Sheet1$]";   
-			System.Data.OleDb.OleDbDataAdapter  myCommand=new   System.Data.OleDb.OleDbDataAdapter(mySelect,   myCon);  
+			System.Data.OleDb.OleDbDataAdapter  myAdapter=new   System.Data.OleDb.OleDbDataAdapter(mySelect,   myCon);  
       
 			DataTable DT=new DataTable();   
 			try
 			{
-				myCommand.Fill(DT);  
+				myAdapter.Fill(DT);  
 			}
 			finally
 			{
